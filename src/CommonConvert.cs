@@ -62,6 +62,7 @@ namespace SAGE1_SFT_S02XY
         //Common Methods
         public void printErrorMsg(string msg, int type)
         {
+            Console.Error.WriteLine("Error " + type + ": " + msg);
         }
 
 

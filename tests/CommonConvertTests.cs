@@ -43,5 +43,15 @@ namespace SAGE1_SFT_S02XY
             Assert.False(new FileInfo(file).IsReadOnly);
             CommonConvert.file_writable(Path.Combine(dir, "none"));
         }
+
+        [Fact]
+        public void printErrorMsg_writes_message_and_type_to_stderr()
+        {
+            var error = new StringWriter();
+            Console.SetError(error);
+            new CommonConvert().printErrorMsg("bad value", 7);
+            Assert.Contains("bad value", error.ToString());
+            Assert.Contains("7", error.ToString());
+        }
     }
 }
