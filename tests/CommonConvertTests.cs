@@ -47,7 +47,7 @@ namespace SAGE1_SFT_S02XY
         [Fact]
         public void printErrorMsg_writes_message_and_type_to_stderr()
         {
-            var error = new StringWriter();
+            StringWriter error = new StringWriter();
             Console.SetError(error);
             new CommonConvert().printErrorMsg("bad value", 7);
             Assert.Contains("bad value", error.ToString());
